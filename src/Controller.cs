@@ -109,10 +109,9 @@ namespace OfficeLaserMouse_M100V
         public override Bitmap GetImage1(string skinID)
         {
             Bitmap b = base.GetImage1(skinID);
-            string skinNamespace;
             // The skinID argument is not used here, so the image always comes from the default
             // skin.
-            skinNamespace = Namespace + "." + defaultSkinID; 
+            string skinNamespace = Namespace + "." + defaultSkinID;
             Stream img_stream = GeneralHelpers.OpenAssemblyStream(skinNamespace + ".office_laser.png", Assembly.GetExecutingAssembly());
             // If the image resource cannot be opened, the base class image is returned.
             if (img_stream != null)
